@@ -8,7 +8,6 @@ namespace ChilkatZip2Lib
     // Delegate for unzip progress. The out abort value is returned to the component after each
     // report; a handler must assign it, because C# requires every out parameter to be set before
     // return.
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
 #pragma warning disable 0067
     public delegate void _IChilkatZip2Events_UnzipPercentDoneEventHandler([System.Runtime.InteropServices.InAttribute()] int percentDone, out int abort);
@@ -16,13 +15,11 @@ namespace ChilkatZip2Lib
     
     // Same shape as the unzip progress delegate but raised while the archive is written; setting
     // abort to nonzero asks the component to stop the write.
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
 #pragma warning disable 0067
     public delegate void _IChilkatZip2Events_WriteZipPercentDoneEventHandler([System.Runtime.InteropServices.InAttribute()] int percentDone, out int abort);
 #pragma warning restore 0067
     
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
 #pragma warning disable 0067
     public delegate void _IChilkatZip2Events_AddFilesEndEventHandler();
@@ -30,7 +27,6 @@ namespace ChilkatZip2Lib
     
     // Sizes arrive as 32-bit ints, so values past int.MaxValue cannot be represented in this
     // signature.
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
 #pragma warning disable 0067
     public delegate void _IChilkatZip2Events_FileUnzippedEventHandler([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)] string FileName, [System.Runtime.InteropServices.InAttribute()] int compressedSize, [System.Runtime.InteropServices.InAttribute()] int uncompressedSize, out int abort);
@@ -38,7 +34,6 @@ namespace ChilkatZip2Lib
     
     // Raised before a file joins the archive; setting exclude to nonzero skips just this file,
     // unlike abort, which stops the whole operation.
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
 #pragma warning disable 0067
     public delegate void _IChilkatZip2Events_ToBeAddedEventHandler([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)] string FileName, [System.Runtime.InteropServices.InAttribute()] int fileSize, out int exclude);
@@ -46,7 +41,6 @@ namespace ChilkatZip2Lib
     
     // Raised after a file is added; abort is the only way for the handler to stop the remaining
     // work.
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
 #pragma warning disable 0067
     public delegate void _IChilkatZip2Events_FileAddedEventHandler([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)] string FileName, [System.Runtime.InteropServices.InAttribute()] int fileSize, out int abort);
@@ -54,32 +48,27 @@ namespace ChilkatZip2Lib
     
     // Begin and end notifications take no arguments and return nothing, so they can report state
     // but cannot cancel.
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
 #pragma warning disable 0067
     public delegate void _IChilkatZip2Events_UnzipBeginEventHandler();
 #pragma warning restore 0067
     
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
 #pragma warning disable 0067
     public delegate void _IChilkatZip2Events_UnzipEndEventHandler();
 #pragma warning restore 0067
     
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
 #pragma warning disable 0067
     public delegate void _IChilkatZip2Events_WriteZipBeginEventHandler();
 #pragma warning restore 0067
     
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
 #pragma warning disable 0067
     public delegate void _IChilkatZip2Events_WriteZipEndEventHandler();
 #pragma warning restore 0067
     
     // Filtering hook for zipping: exclude drops only this entry while the rest continue.
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
 #pragma warning disable 0067
     public delegate void _IChilkatZip2Events_ToBeZippedEventHandler([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)] string FileName, [System.Runtime.InteropServices.InAttribute()] int fileSize, out int exclude);
@@ -87,20 +76,17 @@ namespace ChilkatZip2Lib
     
     // Parameter order is file size then compressed size, the reverse of FileUnzipped, which passes
     // compressed size first; mixing them up silently swaps the two numbers.
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
 #pragma warning disable 0067
     public delegate void _IChilkatZip2Events_FileZippedEventHandler([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)] string FileName, [System.Runtime.InteropServices.InAttribute()] int fileSize, [System.Runtime.InteropServices.InAttribute()] int compressedSize, out int abort);
 #pragma warning restore 0067
     
     // Filtering hook for extraction; exclude skips this entry without ending the unzip.
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
 #pragma warning disable 0067
     public delegate void _IChilkatZip2Events_ToBeUnzippedEventHandler([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(UnmanagedType.BStr)] string FileName, [System.Runtime.InteropServices.InAttribute()] int compressedSize, [System.Runtime.InteropServices.InAttribute()] int uncompressedSize, out int exclude);
 #pragma warning restore 0067
     
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
 #pragma warning disable 0067
     public delegate void _IChilkatZip2Events_AddFilesBeginEventHandler();
@@ -119,20 +105,20 @@ namespace ChilkatZip2Lib
         
         /// <summary>
         /// Progress is given as a percentage, so a handler sees values such as 25, 50 and 100 as
-        /// the job advances; the out attribute makes abort flow back only, its incoming value is
-        /// never read.
+        /// the job advances; abort is passed by reference, so a sink with no handler hands the
+        /// caller's value back unchanged.
         /// </summary>
         [System.Runtime.InteropServices.DispIdAttribute(1)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void UnzipPercentDone(
             [System.Runtime.InteropServices.InAttribute()] int percentDone, 
-            [System.Runtime.InteropServices.OutAttribute()] out int abort);
+            ref int abort);
         
         [System.Runtime.InteropServices.DispIdAttribute(2)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void WriteZipPercentDone(
             [System.Runtime.InteropServices.InAttribute()] int percentDone, 
-            [System.Runtime.InteropServices.OutAttribute()] out int abort);
+            ref int abort);
         
         /// <summary>
         /// Ends the sequence started by AddFilesBegin (id 14); the two ids are not adjacent, so
@@ -153,7 +139,7 @@ namespace ChilkatZip2Lib
             string FileName, 
             [System.Runtime.InteropServices.InAttribute()] int compressedSize, 
             [System.Runtime.InteropServices.InAttribute()] int uncompressedSize, 
-            [System.Runtime.InteropServices.OutAttribute()] out int abort);
+            ref int abort);
         
         [System.Runtime.InteropServices.DispIdAttribute(5)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -162,7 +148,7 @@ namespace ChilkatZip2Lib
             [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] 
             string FileName, 
             [System.Runtime.InteropServices.InAttribute()] int fileSize, 
-            [System.Runtime.InteropServices.OutAttribute()] out int exclude);
+            ref int exclude);
         
         [System.Runtime.InteropServices.DispIdAttribute(6)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -171,7 +157,7 @@ namespace ChilkatZip2Lib
             [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] 
             string FileName, 
             [System.Runtime.InteropServices.InAttribute()] int fileSize, 
-            [System.Runtime.InteropServices.OutAttribute()] out int abort);
+            ref int abort);
         
         [System.Runtime.InteropServices.DispIdAttribute(7)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -196,7 +182,7 @@ namespace ChilkatZip2Lib
             [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.BStr)] 
             string FileName, 
             [System.Runtime.InteropServices.InAttribute()] int fileSize, 
-            [System.Runtime.InteropServices.OutAttribute()] out int exclude);
+            ref int exclude);
         
         /// <summary>
         /// Takes fileSize before compressedSize, opposite to the unzip events.
@@ -209,7 +195,7 @@ namespace ChilkatZip2Lib
             string FileName, 
             [System.Runtime.InteropServices.InAttribute()] int fileSize, 
             [System.Runtime.InteropServices.InAttribute()] int compressedSize, 
-            [System.Runtime.InteropServices.OutAttribute()] out int abort);
+            ref int abort);
         
         [System.Runtime.InteropServices.DispIdAttribute(13)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -219,7 +205,7 @@ namespace ChilkatZip2Lib
             string FileName, 
             [System.Runtime.InteropServices.InAttribute()] int compressedSize, 
             [System.Runtime.InteropServices.InAttribute()] int uncompressedSize, 
-            [System.Runtime.InteropServices.OutAttribute()] out int exclude);
+            ref int exclude);
         
         /// <summary>
         /// Declared last yet fires first in an add sequence; its position reflects DispId 14, not

@@ -980,6 +980,49 @@ namespace ChilkatZip2Lib
 		}
 
 
+		// C# lets only an event implement an interface event, so each one hands its handler to
+		// the add_ and remove_ methods above.
+		event _IChilkatZip2Events_UnzipPercentDoneEventHandler _IChilkatZip2Events_Event.UnzipPercentDone { add { add_UnzipPercentDone(value); } remove { remove_UnzipPercentDone(value); } }
+		event _IChilkatZip2Events_WriteZipPercentDoneEventHandler _IChilkatZip2Events_Event.WriteZipPercentDone { add { add_WriteZipPercentDone(value); } remove { remove_WriteZipPercentDone(value); } }
+		event _IChilkatZip2Events_AddFilesEndEventHandler _IChilkatZip2Events_Event.AddFilesEnd { add { add_AddFilesEnd(value); } remove { remove_AddFilesEnd(value); } }
+		event _IChilkatZip2Events_FileUnzippedEventHandler _IChilkatZip2Events_Event.FileUnzipped { add { add_FileUnzipped(value); } remove { remove_FileUnzipped(value); } }
+		event _IChilkatZip2Events_ToBeAddedEventHandler _IChilkatZip2Events_Event.ToBeAdded { add { add_ToBeAdded(value); } remove { remove_ToBeAdded(value); } }
+		event _IChilkatZip2Events_FileAddedEventHandler _IChilkatZip2Events_Event.FileAdded { add { add_FileAdded(value); } remove { remove_FileAdded(value); } }
+		event _IChilkatZip2Events_UnzipBeginEventHandler _IChilkatZip2Events_Event.UnzipBegin { add { add_UnzipBegin(value); } remove { remove_UnzipBegin(value); } }
+		event _IChilkatZip2Events_UnzipEndEventHandler _IChilkatZip2Events_Event.UnzipEnd { add { add_UnzipEnd(value); } remove { remove_UnzipEnd(value); } }
+		event _IChilkatZip2Events_WriteZipBeginEventHandler _IChilkatZip2Events_Event.WriteZipBegin { add { add_WriteZipBegin(value); } remove { remove_WriteZipBegin(value); } }
+		event _IChilkatZip2Events_WriteZipEndEventHandler _IChilkatZip2Events_Event.WriteZipEnd { add { add_WriteZipEnd(value); } remove { remove_WriteZipEnd(value); } }
+		event _IChilkatZip2Events_ToBeZippedEventHandler _IChilkatZip2Events_Event.ToBeZipped { add { add_ToBeZipped(value); } remove { remove_ToBeZipped(value); } }
+		event _IChilkatZip2Events_FileZippedEventHandler _IChilkatZip2Events_Event.FileZipped { add { add_FileZipped(value); } remove { remove_FileZipped(value); } }
+		event _IChilkatZip2Events_ToBeUnzippedEventHandler _IChilkatZip2Events_Event.ToBeUnzipped { add { add_ToBeUnzipped(value); } remove { remove_ToBeUnzipped(value); } }
+		event _IChilkatZip2Events_AddFilesBeginEventHandler _IChilkatZip2Events_Event.AddFilesBegin { add { add_AddFilesBegin(value); } remove { remove_AddFilesBegin(value); } }
+
+		/// <summary>
+		/// Unadvises every live subscription and releases the connection point, as the last
+		/// remove_ call does; Dispose runs it through reflection.
+		/// </summary>
+		~_IChilkatZip2Events_EventProvider()
+		{
+			Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (_IChilkatZip2Events_SinkHelper helper in this.m_aEventSinkHelpers)
+					{
+						this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
+		}
+
 		/// <summary>
 		/// Runs the finalizer path through reflection, then stops the runtime from finalizing this
 		/// object a second time.
