@@ -51,30 +51,30 @@ namespace ChilkatZip2Lib
 			}
 		}
 
-		public void ToBeUnzipped(string a, int b, int c, ref int d)
+		public void ToBeUnzipped(string FileName, int compressedSize, int uncompressedSize, ref int exclude)
 		{
 			if (m_ToBeUnzippedDelegate != null)
 			{
-				// With a handler, the out parameter forces it to assign d, so the native caller
-				// sees the handler's answer. Without one, d goes back holding the value the caller
-				// passed in.
-				m_ToBeUnzippedDelegate(a, b, c, out d);
+				// With a handler, the out parameter forces it to assign exclude, so the native
+				// caller sees the handler's answer. Without one, exclude goes back holding the
+				// value the caller passed in.
+				m_ToBeUnzippedDelegate(FileName, compressedSize, uncompressedSize, out exclude);
 			}
 		}
 
-		public void FileZipped(string a, int b, int c, ref int d)
+		public void FileZipped(string FileName, int fileSize, int compressedSize, ref int abort)
 		{
 			if (m_FileZippedDelegate != null)
 			{
-				m_FileZippedDelegate(a, b, c, out d);
+				m_FileZippedDelegate(FileName, fileSize, compressedSize, out abort);
 			}
 		}
 
-		public void ToBeZipped(string a, int b, ref int c)
+		public void ToBeZipped(string FileName, int fileSize, ref int exclude)
 		{
 			if (m_ToBeZippedDelegate != null)
 			{
-				m_ToBeZippedDelegate(a, b, out c);
+				m_ToBeZippedDelegate(FileName, fileSize, out exclude);
 			}
 		}
 
@@ -110,27 +110,27 @@ namespace ChilkatZip2Lib
 			}
 		}
 
-		public void FileAdded(string a, int b, ref int c)
+		public void FileAdded(string FileName, int fileSize, ref int abort)
 		{
 			if (m_FileAddedDelegate != null)
 			{
-				m_FileAddedDelegate(a, b, out c);
+				m_FileAddedDelegate(FileName, fileSize, out abort);
 			}
 		}
 
-		public void ToBeAdded(string a, int b, ref int c)
+		public void ToBeAdded(string FileName, int fileSize, ref int exclude)
 		{
 			if (m_ToBeAddedDelegate != null)
 			{
-				m_ToBeAddedDelegate(a, b, out c);
+				m_ToBeAddedDelegate(FileName, fileSize, out exclude);
 			}
 		}
 
-		public void FileUnzipped(string a, int b, int c, ref int d)
+		public void FileUnzipped(string FileName, int compressedSize, int uncompressedSize, ref int abort)
 		{
 			if (m_FileUnzippedDelegate != null)
 			{
-				m_FileUnzippedDelegate(a, b, c, out d);
+				m_FileUnzippedDelegate(FileName, compressedSize, uncompressedSize, out abort);
 			}
 		}
 
@@ -142,21 +142,21 @@ namespace ChilkatZip2Lib
 			}
 		}
 
-		public void WriteZipPercentDone(int a, ref int b)
+		public void WriteZipPercentDone(int percentDone, ref int abort)
 		{
 			if (m_WriteZipPercentDoneDelegate != null)
 			{
-				// The same rule applies to percent callbacks. A handler must set b; with no
-				// handler, b passes back unchanged.
-				m_WriteZipPercentDoneDelegate(a, out b);
+				// The same rule applies to percent callbacks. A handler must set abort; with no
+				// handler, abort passes back unchanged.
+				m_WriteZipPercentDoneDelegate(percentDone, out abort);
 			}
 		}
 
-		public void UnzipPercentDone(int a, ref int b)
+		public void UnzipPercentDone(int percentDone, ref int abort)
 		{
 			if (m_UnzipPercentDoneDelegate != null)
 			{
-				m_UnzipPercentDoneDelegate(a, out b);
+				m_UnzipPercentDoneDelegate(percentDone, out abort);
 			}
 		}
 
