@@ -75,11 +75,9 @@ namespace ChilkatZip2Lib
 					Init();
 				}
 				_IChilkatZip2Events_SinkHelper helper = new _IChilkatZip2Events_SinkHelper();
-				int cookie = 0;
 				// If Advise throws, the helper never reaches the list, so the list only ever holds
 				// helpers that have a valid cookie to Unadvise.
-				this.m_ConnectionPoint.Advise((System.Object)helper, out cookie);
-				helper.m_dwCookie = cookie;
+				this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				// Each helper carries only one delegate. Remove methods rely on this to identify a
 				// subscription by the non-null field for their event.
 				helper.m_WriteZipBeginDelegate = newDelegate;
@@ -160,9 +158,7 @@ namespace ChilkatZip2Lib
 					Init();
 				}
 				_IChilkatZip2Events_SinkHelper helper = new _IChilkatZip2Events_SinkHelper();
-				int cookie = 0;
-				this.m_ConnectionPoint.Advise((System.Object)helper, out cookie);
-				helper.m_dwCookie = cookie;
+				this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				helper.m_WriteZipEndDelegate = newDelegate;
 				this.m_aEventSinkHelpers.Add(helper);
 			}
@@ -224,9 +220,7 @@ namespace ChilkatZip2Lib
 					Init();
 				}
 				_IChilkatZip2Events_SinkHelper helper = new _IChilkatZip2Events_SinkHelper();
-				int cookie = 0;
-				this.m_ConnectionPoint.Advise((System.Object)helper, out cookie);
-				helper.m_dwCookie = cookie;
+				this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				helper.m_WriteZipPercentDoneDelegate = newDelegate;
 				this.m_aEventSinkHelpers.Add(helper);
 			}
@@ -288,9 +282,7 @@ namespace ChilkatZip2Lib
 					Init();
 				}
 				_IChilkatZip2Events_SinkHelper helper = new _IChilkatZip2Events_SinkHelper();
-				int cookie = 0;
-				this.m_ConnectionPoint.Advise((System.Object)helper, out cookie);
-				helper.m_dwCookie = cookie;
+				this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				helper.m_UnzipBeginDelegate = newDelegate;
 				this.m_aEventSinkHelpers.Add(helper);
 			}
@@ -352,9 +344,7 @@ namespace ChilkatZip2Lib
 					Init();
 				}
 				_IChilkatZip2Events_SinkHelper helper = new _IChilkatZip2Events_SinkHelper();
-				int cookie = 0;
-				this.m_ConnectionPoint.Advise((System.Object)helper, out cookie);
-				helper.m_dwCookie = cookie;
+				this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				helper.m_UnzipEndDelegate = newDelegate;
 				this.m_aEventSinkHelpers.Add(helper);
 			}
@@ -416,9 +406,7 @@ namespace ChilkatZip2Lib
 					Init();
 				}
 				_IChilkatZip2Events_SinkHelper helper = new _IChilkatZip2Events_SinkHelper();
-				int cookie = 0;
-				this.m_ConnectionPoint.Advise((System.Object)helper, out cookie);
-				helper.m_dwCookie = cookie;
+				this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				helper.m_UnzipPercentDoneDelegate = newDelegate;
 				this.m_aEventSinkHelpers.Add(helper);
 			}
@@ -480,9 +468,7 @@ namespace ChilkatZip2Lib
 					Init();
 				}
 				_IChilkatZip2Events_SinkHelper helper = new _IChilkatZip2Events_SinkHelper();
-				int cookie = 0;
-				this.m_ConnectionPoint.Advise((System.Object)helper, out cookie);
-				helper.m_dwCookie = cookie;
+				this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				helper.m_ToBeAddedDelegate = newDelegate;
 				this.m_aEventSinkHelpers.Add(helper);
 			}
@@ -544,9 +530,7 @@ namespace ChilkatZip2Lib
 					Init();
 				}
 				_IChilkatZip2Events_SinkHelper helper = new _IChilkatZip2Events_SinkHelper();
-				int cookie = 0;
-				this.m_ConnectionPoint.Advise((System.Object)helper, out cookie);
-				helper.m_dwCookie = cookie;
+				this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				helper.m_FileAddedDelegate = newDelegate;
 				this.m_aEventSinkHelpers.Add(helper);
 			}
@@ -608,9 +592,7 @@ namespace ChilkatZip2Lib
 					Init();
 				}
 				_IChilkatZip2Events_SinkHelper helper = new _IChilkatZip2Events_SinkHelper();
-				int cookie = 0;
-				this.m_ConnectionPoint.Advise((System.Object)helper, out cookie);
-				helper.m_dwCookie = cookie;
+				this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				helper.m_AddFilesBeginDelegate = newDelegate;
 				this.m_aEventSinkHelpers.Add(helper);
 			}
@@ -672,9 +654,7 @@ namespace ChilkatZip2Lib
 					Init();
 				}
 				_IChilkatZip2Events_SinkHelper helper = new _IChilkatZip2Events_SinkHelper();
-				int cookie = 0;
-				this.m_ConnectionPoint.Advise((System.Object)helper, out cookie);
-				helper.m_dwCookie = cookie;
+				this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				helper.m_AddFilesEndDelegate = newDelegate;
 				this.m_aEventSinkHelpers.Add(helper);
 			}
@@ -736,9 +716,7 @@ namespace ChilkatZip2Lib
 					Init();
 				}
 				_IChilkatZip2Events_SinkHelper helper = new _IChilkatZip2Events_SinkHelper();
-				int cookie = 0;
-				this.m_ConnectionPoint.Advise((System.Object)helper, out cookie);
-				helper.m_dwCookie = cookie;
+				this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				helper.m_ToBeUnzippedDelegate = newDelegate;
 				this.m_aEventSinkHelpers.Add(helper);
 			}
@@ -800,9 +778,7 @@ namespace ChilkatZip2Lib
 					Init();
 				}
 				_IChilkatZip2Events_SinkHelper helper = new _IChilkatZip2Events_SinkHelper();
-				int cookie = 0;
-				this.m_ConnectionPoint.Advise((System.Object)helper, out cookie);
-				helper.m_dwCookie = cookie;
+				this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				helper.m_FileUnzippedDelegate = newDelegate;
 				this.m_aEventSinkHelpers.Add(helper);
 			}
@@ -864,9 +840,7 @@ namespace ChilkatZip2Lib
 					Init();
 				}
 				_IChilkatZip2Events_SinkHelper helper = new _IChilkatZip2Events_SinkHelper();
-				int cookie = 0;
-				this.m_ConnectionPoint.Advise((System.Object)helper, out cookie);
-				helper.m_dwCookie = cookie;
+				this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				helper.m_ToBeZippedDelegate = newDelegate;
 				this.m_aEventSinkHelpers.Add(helper);
 			}
@@ -928,9 +902,7 @@ namespace ChilkatZip2Lib
 					Init();
 				}
 				_IChilkatZip2Events_SinkHelper helper = new _IChilkatZip2Events_SinkHelper();
-				int cookie = 0;
-				this.m_ConnectionPoint.Advise((System.Object)helper, out cookie);
-				helper.m_dwCookie = cookie;
+				this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				helper.m_FileZippedDelegate = newDelegate;
 				this.m_aEventSinkHelpers.Add(helper);
 			}
