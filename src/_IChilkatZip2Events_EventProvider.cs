@@ -40,7 +40,7 @@ namespace ChilkatZip2Lib
 			UCOMIConnectionPoint connectionPoint = null;
 			// Identifies the event interface whose connection point is requested. Advise on the
 			// returned point only succeeds for a sink that supports this interface.
-			Guid eventInterfaceGuid = new Guid(new byte[] { 216, 222, 55, 109, 68, 25, 50, 78, 147, 253, 185, 97, 14, 10, 216, 227 });
+			Guid eventInterfaceGuid = typeof(_IChilkatZip2Events).GUID;
 			// A failing HRESULT is thrown as an exception here. In that case neither field is
 			// assigned, so m_ConnectionPoint stays null and the next add_ call runs Init again.
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceGuid, out connectionPoint);
